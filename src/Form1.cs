@@ -18,6 +18,7 @@ namespace 单词听写专家
         private Button button3;
         private Button button4;
         private Button 不用背;
+        private Button 练习;
         private CheckBox 练习状态;
         private CheckBox 无声;
         private CheckBox 音标显示;
@@ -120,7 +121,7 @@ namespace 单词听写专家
                 s = s.Replace("=", "V");
                 s = s.Replace("'", "5");
                 s = s.Replace(":", ":");
-                this.pf.AddFontFile(@"音标字库\Ksphonet.ttf ");
+                this.pf.AddFontFile("音标字库/Ksphonet.ttf");
                 this.音标.Font = new Font(this.pf.Families[0], 14f);
                 this.音标.Text = "(" + s + ")";
                 this.词义.Text = dataTable.Rows[0]["中文"].ToString();
@@ -555,9 +556,9 @@ namespace 单词听写专家
         {
             if (!this.无声.Checked)
             {
-                // Recordings are looked up as sound\<first character>\<word>.mp3, e.g.
-                // sound\a\apple.mp3. A missing file plays nothing and skips the pause.
-                string fileName = "sound\\" + 单词.Substring(0, 1) + @"\" + 单词 + ".mp3";
+                // Recordings are looked up as sound/<first character>/<word>.mp3, e.g.
+                // sound/a/apple.mp3. A missing file plays nothing and skips the pause.
+                string fileName = "sound/" + 单词.Substring(0, 1) + "/" + 单词 + ".mp3";
                 if (File.Exists(fileName))
                 {
                     Mp3 mp = new Mp3
@@ -639,7 +640,7 @@ namespace 单词听写专家
                     s = s.Replace("=", "V");
                     s = s.Replace("'", "5");
                     s = s.Replace(":", ":");
-                    this.pf.AddFontFile(@"音标字库\Ksphonet.ttf ");
+                    this.pf.AddFontFile("音标字库/Ksphonet.ttf");
                     this.音标.Font = new Font(this.pf.Families[0], 14f);
                     this.音标.Text = "(" + s + ")";
                     this.词义.Text = dataTable.Rows[i]["中文"].ToString();
@@ -846,6 +847,7 @@ namespace 单词听写专家
             this.听写组号 = new ComboBox();
             this.label8 = new Label();
             this.button3 = new Button();
+            this.练习 = new Button();
             this.序号 = new Label();
             this.label5 = new Label();
             this.label4 = new Label();
@@ -901,6 +903,7 @@ namespace 单词听写专家
             this.tabPage3.Controls.Add(this.groupBox2);
             this.tabPage3.Controls.Add(this.label8);
             this.tabPage3.Controls.Add(this.button3);
+            this.tabPage3.Controls.Add(this.练习);
             this.tabPage3.Controls.Add(this.序号);
             this.tabPage3.Controls.Add(this.label5);
             this.tabPage3.Controls.Add(this.label4);
@@ -1055,6 +1058,13 @@ namespace 单词听写专家
             this.button3.Text = "单词再现";
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new EventHandler(this.button3_Click_1);
+            this.练习.Location = new Point(0x199, 0x109);
+            this.练习.Name = "练习";
+            this.练习.Size = new Size(0x49, 0x1f);
+            this.练习.TabIndex = 0x2f;
+            this.练习.Text = "练习";
+            this.练习.UseVisualStyleBackColor = true;
+            this.练习.Click += new EventHandler(this.练习_Click);
             this.序号.AutoSize = true;
             this.序号.Location = new Point(0xc3, 0x4b);
             this.序号.Name = "序号";
