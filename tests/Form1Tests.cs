@@ -82,7 +82,7 @@ namespace 单词听写专家.Tests
             Assert.Equal("原谅", this.Get<Label>("词义").Text);
             this.Enter("excuse");
             Assert.Equal(3L, this.Sql("SELECT 状态 FROM 新概念英语1 WHERE 单词='excuse'"));
-            Assert.NotEqual(string.Empty, this.Sql("SELECT 初记日期 FROM 新概念英语1 WHERE 单词='excuse'"));
+            Assert.NotEmpty((string)this.Sql("SELECT 初记日期 FROM 新概念英语1 WHERE 单词='excuse'"));
             Assert.Equal("手提包", this.Get<Label>("词义").Text);
             this.Enter("handbg");
             Assert.Equal("handbg错误!(handbag)", this.Get<TextBox>("输入框").Text);

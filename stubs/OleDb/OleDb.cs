@@ -3,8 +3,6 @@
 // It rewrites the Jet SQL that SQLite lacks: select top N, a bare now, DateDiff and IsDate.
 namespace System.Data.OleDb
 {
-    using System;
-    using System.Data;
     using System.Text.RegularExpressions;
     using Mono.Data.Sqlite;
 
