@@ -1,6 +1,6 @@
 // Stand-in for the Jet OLE DB provider, which does not run on this machine: the OleDb classes that
 // Form1 uses, handing the work to SQLite through Mono.Data.Sqlite on the file named by Data Source.
-// It rewrites the Jet SQL that SQLite lacks: select top N, a bare now, DateDiff and IsDate.
+// It rewrites the Jet SQL that SQLite lacks, select top N and a bare now, and supplies DateDiff and IsDate.
 namespace System.Data.OleDb
 {
     using System.Text.RegularExpressions;
