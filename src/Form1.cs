@@ -121,8 +121,11 @@ namespace 单词听写专家
                 s = s.Replace("=", "V");
                 s = s.Replace("'", "5");
                 s = s.Replace(":", ":");
-                this.pf.AddFontFile("音标字库/Ksphonet.ttf");
-                this.音标.Font = new Font(this.pf.Families[0], 14f);
+                if (this.pf.Families.Length == 0)
+                {
+                    this.pf.AddFontFile("音标字库/Ksphonet.ttf");
+                    this.音标.Font = new Font(this.pf.Families[0], 14f);
+                }
                 this.音标.Text = "(" + s + ")";
                 this.词义.Text = dataTable.Rows[0]["中文"].ToString();
                 if (this.练习状态.Checked)
@@ -162,6 +165,8 @@ namespace 单词听写专家
             else
             {
                 this.发音.Enabled = false;
+                // With id 0 an Enter on the end text grades nothing.
+                this.id = 0;
                 this.输入框.Text = "结束！";
                 this.开始.Focus();
             }
@@ -336,7 +341,7 @@ namespace 单词听写专家
                 this.conn.Open();
             }
             str = "select  * from  ";
-            str = str + this.tablename.Text;
+            str = str + this.tablename.Text + "  where 状态<3";
             OleDbDataAdapter adapter2 = new OleDbDataAdapter(str, this.conn);
             DataSet dataSet = new DataSet();
             adapter2.Fill(dataSet);
@@ -344,12 +349,11 @@ namespace 单词听写专家
             // the word table.
             OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter2);
             adapter2.UpdateCommand = builder.GetUpdateCommand();
-            for (int i = 0; i < Convert.ToInt32(this.未通过数.Text); i++)
+            for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
             {
                 // Groups are numbered from 1 in blocks of the group size. Example: with 20 per
-                // group, rows 0–19 get 1 and rows 20–39 get 2. The rows are those of the
-                // unfiltered select, in the order returned, and only the first 未通过数 of them are
-                // numbered.
+                // group, rows 0–19 get 1 and rows 20–39 get 2. The rows are the words not yet
+                // mastered, in the order returned; mastered words keep their group.
                 dataSet.Tables[0].Rows[i]["分组"] = (i / Convert.ToInt32(this.textBox3.Text)) + 1;
             }
             adapter2.Update(dataSet);
@@ -359,9 +363,9 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// Starts a round: clears 已练习 for the whole table, recounts 未通过数, and sets 未完成数 and 序号 to
-        /// the number of words to ask. In sequential mode that is the smaller of topnum and the
-        /// matching word count.
+        /// Starts a round: clears 已练习 for the whole table, recounts 未通过数 and 生词, and sets
+        /// 未完成数 and 序号 to the number of words to ask. In sequential mode that is the smaller of
+        /// topnum and the matching word count.
         /// </summary>
         private void 初始化()
         {
@@ -387,6 +391,7 @@ namespace 单词听写专家
             DataTable dataTable = new DataTable();
             adapter.Fill(dataTable);
             this.未通过数.Text = Convert.ToString(dataTable.Compute("Count([状态])", "状态<3"));
+            this.生词.Text = Convert.ToString(dataTable.Compute("Count([状态])", "状态=0"));
             if (this.radioButton2.Checked)
             {
                 str2 = "select  * from  ";
@@ -405,7 +410,7 @@ namespace 单词听写专家
             if (this.radioButton1.Checked)
             {
                 this.str1 = "  已练习=0 and " + this.str2;
-                if (this.练习状态.Checked)
+                if (this.听写或练习 == "练习")
                 {
                     // Caps the round at topnum. Example: topnum 20 with 12 level-0 words gives 12.
                     if (Convert.ToInt32(this.topnum.Text) > Convert.ToInt32(this.生词.Text))
@@ -417,7 +422,7 @@ namespace 单词听写专家
                         this.未完成数.Text = this.topnum.Text;
                     }
                 }
-                if (!this.练习状态.Checked)
+                if (this.听写或练习 != "练习")
                 {
                     if (Convert.ToInt32(this.topnum.Text) > Convert.ToInt32(this.未通过数.Text))
                     {
@@ -434,7 +439,7 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// str2 must be set before 初始化, which builds str1 from it.
+        /// str2 and 听写或练习 must be set before 初始化, which builds str1 and sizes the round from them.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
@@ -640,18 +645,25 @@ namespace 单词听写专家
                     s = s.Replace("=", "V");
                     s = s.Replace("'", "5");
                     s = s.Replace(":", ":");
-                    this.pf.AddFontFile("音标字库/Ksphonet.ttf");
-                    this.音标.Font = new Font(this.pf.Families[0], 14f);
+                    if (this.pf.Families.Length == 0)
+                    {
+                        this.pf.AddFontFile("音标字库/Ksphonet.ttf");
+                        this.音标.Font = new Font(this.pf.Families[0], 14f);
+                    }
                     this.音标.Text = "(" + s + ")";
                     this.词义.Text = dataTable.Rows[i]["中文"].ToString();
                     this.单词.Text = dataTable.Rows[i]["单词"].ToString();
                     this.答案 = dataTable.Rows[i]["单词"].ToString();
                     // Each word is played trackBar1.Value times, with a pause before each play. A
-                    // value of 0 shows the word without sound.
+                    // value of 0 shows the word for one pause without sound.
                     for (int j = 1; j <= Convert.ToInt32(this.trackBar1.Value); j++)
                     {
                         Delay(Convert.ToInt32(this.学习时间间隔.Value));
                         this.读音(this.答案);
+                    }
+                    if (this.trackBar1.Value == 0)
+                    {
+                        Delay(Convert.ToInt32(this.学习时间间隔.Value));
                     }
                     // Setting 停止 here lets a second click reach the else branch. That click zeroes
                     // xuexinum, which ends the outer loop after the current word.
@@ -693,19 +705,21 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// Reuses the str2 left by the last 开始 click, then narrows the filter to level-0 words.
+        /// Practises the level-0 words: sets str2 as 开始 does in practice mode, so that 初始化 filters
+        /// and counts the round by them.
         /// </summary>
         private void 练习_Click(object sender, EventArgs e)
         {
-            this.初始化();
             this.听写或练习 = "练习";
+            this.str2 = " 状态=0 ";
+            this.初始化();
             this.str1 = this.str1 + " and  状态=0 ";
             this.viewdanci(this.str1);
         }
 
         private void 输入框_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if ((e.KeyChar == '\r') && (this.id != 0))
             {
                 this.处理答案(this.听写或练习, this.提交或继续);
             }
@@ -732,14 +746,14 @@ namespace 单词听写专家
             num2--;
             this.未完成数.Text = num2.ToString();
             this.输入框.Text = "";
-            // Both filters fix 状态<3 regardless of the practice checkbox.
+            // Both go on with the current round's filter, in dictation and in practice.
             if (this.radioButton2.Checked)
             {
-                this.viewdanci("  已练习=0 and 状态<3  and 分组=" + this.听写组号.Text);
+                this.viewdanci(this.str1);
             }
             if (this.radioButton1.Checked)
             {
-                this.viewdanci("  已练习=0 and 状态<3  ");
+                this.viewdanci(this.str1);
             }
         }
 

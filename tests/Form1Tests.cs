@@ -103,6 +103,8 @@ namespace 单词听写专家.Tests
         public void DictationInOrderAsksTopnumWords()
         {
             this.Start();
+            this.Enter("excuse");
+            Assert.Equal(0L, this.Sql("SELECT count(*) FROM 新概念英语1 WHERE 状态<>0"));
             this.Get<RadioButton>("radioButton1").Checked = true;
             this.Get<TextBox>("topnum").Text = "2";
             this.Click("开始");
@@ -116,29 +118,43 @@ namespace 单词听写专家.Tests
         public void PracticeStateShowsTheWordAndKeepsItsLevel()
         {
             this.Start();
+            this.Get<RadioButton>("radioButton1").Checked = true;
+            this.Click("开始");
+            this.Enter("excuse");
+            this.Enter("handbag");
             this.Get<CheckBox>("练习状态").Checked = true;
             this.Click("开始");
-            Assert.Equal("excuse", this.Get<Label>("单词").Text);
-            this.Enter("excuse");
-            Assert.Equal(1L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='excuse'"));
-            Assert.Equal(0L, this.Sql("SELECT 状态 FROM 新概念英语1 WHERE 单词='excuse'"));
+            Assert.Equal("pardon", this.Get<Label>("单词").Text);
+            this.Enter("pardon");
+            Assert.Equal(1L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='pardon'"));
+            Assert.Equal(0L, this.Sql("SELECT 状态 FROM 新概念英语1 WHERE 单词='pardon'"));
+            this.Enter("thank");
+            this.Enter("very");
+            this.Enter("much");
+            Assert.Equal("结束！", this.Get<TextBox>("输入框").Text);
         }
 
         [Fact]
         public void PracticeButtonRunsARoundOfTheNewWords()
         {
-            this.Sql("UPDATE 新概念英语1 SET 状态=1 WHERE 单词='excuse'");
+            this.Sql("UPDATE 新概念英语1 SET 状态=1 WHERE 单词 IN ('excuse', 'handbag')");
             this.Start();
-            this.Click("开始");
+            this.Get<RadioButton>("radioButton1").Checked = true;
             this.Click("练习");
-            Assert.Equal("手提包", this.Get<Label>("词义").Text);
-            this.Enter("handbag");
-            Assert.Equal(1L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='handbag'"));
             Assert.Equal("原谅，请再说一遍", this.Get<Label>("词义").Text);
-            this.Enter("pardn");
+            this.Enter("pardon");
+            Assert.Equal(1L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='pardon'"));
+            Assert.Equal("感谢", this.Get<Label>("词义").Text);
+            this.Enter("thnk");
             Assert.Equal(string.Empty, this.Get<TextBox>("输入框").Text);
-            Assert.Equal(0L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='pardon'"));
-            Assert.Equal(0L, this.Sql("SELECT count(*) FROM 新概念英语1 WHERE 状态<>0 AND 单词<>'excuse'"));
+            Assert.Equal(0L, this.Sql("SELECT 已练习 FROM 新概念英语1 WHERE 单词='thank'"));
+            this.Click("练习");
+            foreach (string word in new[] { "pardon", "thank", "very", "much" })
+            {
+                this.Enter(word);
+            }
+            Assert.Equal("结束！", this.Get<TextBox>("输入框").Text);
+            Assert.Equal(0L, this.Sql("SELECT count(*) FROM 新概念英语1 WHERE 状态<>0 AND 单词 NOT IN ('excuse', 'handbag')"));
         }
 
         [Fact]
@@ -183,6 +199,7 @@ namespace 单词听写专家.Tests
         [Fact]
         public void SaveSettingsStoresTheBookAndRegroupsIt()
         {
+            this.Sql("UPDATE 新概念英语2 SET 状态=3 WHERE 单词='conversation'");
             this.Start();
             this.Get<TabControl>("tabControl1").SelectedIndex = 1;
             this.Get<ListBox>("listBox1").SelectedItem = "新概念英语2";
@@ -190,7 +207,7 @@ namespace 单词听写专家.Tests
             this.Click("button1");
             Assert.Equal("新概念英语2", this.Sql("SELECT bookname FROM config"));
             Assert.Equal(2L, this.Sql("SELECT testnum FROM config"));
-            Assert.Equal("1,1,2,2,3,3", this.Sql("SELECT group_concat(分组) FROM (SELECT 分组 FROM 新概念英语2 ORDER BY id)"));
+            Assert.Equal("1,1,1,2,2,3", this.Sql("SELECT group_concat(分组) FROM (SELECT 分组 FROM 新概念英语2 ORDER BY id)"));
         }
 
         [Fact]
