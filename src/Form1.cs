@@ -713,7 +713,6 @@ namespace 单词听写专家
             this.听写或练习 = "练习";
             this.str2 = " 状态=0 ";
             this.初始化();
-            this.str1 = this.str1 + " and  状态=0 ";
             this.viewdanci(this.str1);
         }
 
@@ -746,15 +745,9 @@ namespace 单词听写专家
             num2--;
             this.未完成数.Text = num2.ToString();
             this.输入框.Text = "";
-            // Both go on with the current round's filter, in dictation and in practice.
-            if (this.radioButton2.Checked)
-            {
-                this.viewdanci(this.str1);
-            }
-            if (this.radioButton1.Checked)
-            {
-                this.viewdanci(this.str1);
-            }
+            // Goes on with the current round's filter, in dictation and in practice, by order or by
+            // group.
+            this.viewdanci(this.str1);
         }
 
         private void 音标显示_CheckedChanged_1(object sender, EventArgs e)
