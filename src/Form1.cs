@@ -52,8 +52,8 @@ namespace 单词听写专家
         private RadioButton radioButton1;
         private RadioButton radioButton2;
         private Sunisoft.IrisSkin.SkinEngine skinEngine1;
-        private string str1 = "";
-        private string str2 = "";
+        private string 本轮条件 = "";
+        private string 状态条件 = "";
         private TabControl tabControl1;
         private TabPage tabPage2;
         private TabPage tabPage3;
@@ -83,10 +83,10 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// Shows the next word matching the filter st1 while 序号 is above zero. When 序号 reaches zero
+        /// Shows the next word matching the filter 条件 while 序号 is above zero. When 序号 reaches zero
         /// but words are unfinished, it starts a new round. Otherwise it ends the session.
         /// </summary>
-        private void viewdanci(string st1)
+        private void viewdanci(string 条件)
         {
             // 序号 counts down the words left in the current round.
             if (Convert.ToInt32(this.序号.Text.ToString()) > 0)
@@ -96,7 +96,7 @@ namespace 单词听写专家
                     this.conn.Open();
                 }
                 string str = "select top 1 * from  ";
-                str = str + this.tablename.Text + "  where  " + st1;
+                str = str + this.tablename.Text + "  where  " + 条件;
                 OleDbCommand command = new OleDbCommand(str, this.conn);
                 OleDbDataAdapter adapter = new OleDbDataAdapter
                 {
@@ -154,13 +154,13 @@ namespace 单词听写专家
                 this.conn.Close();
                 if (this.radioButton2.Checked)
                 {
-                    this.str1 = "  已练习=0 and  状态=0  and 分组=" + this.听写组号.Text;
+                    this.本轮条件 = "  已练习=0 and  状态=0  and 分组=" + this.听写组号.Text;
                 }
                 else
                 {
-                    this.str1 = "  已练习=0 and  状态=0  ";
+                    this.本轮条件 = "  已练习=0 and  状态=0  ";
                 }
-                this.viewdanci(this.str1);
+                this.viewdanci(this.本轮条件);
             }
             else
             {
@@ -262,11 +262,11 @@ namespace 单词听写专家
             this.conn.Close();
             if (this.radioButton2.Checked)
             {
-                this.str1 = "  已练习=0 and  状态<3  and 分组=" + this.听写组号.Text;
+                this.本轮条件 = "  已练习=0 and  状态<3  and 分组=" + this.听写组号.Text;
             }
             else
             {
-                this.str1 = "  已练习=0 and  状态<3  ";
+                this.本轮条件 = "  已练习=0 and  状态<3  ";
             }
         }
 
@@ -404,12 +404,12 @@ namespace 单词听写专家
                 };
                 dataTable = new DataTable();
                 adapter.Fill(dataTable);
-                this.str1 = "  已练习=0  and 分组=" + this.听写组号.Text + " and " + this.str2;
-                this.未完成数.Text = dataTable.Compute("Count([状态])", this.str2).ToString();
+                this.本轮条件 = "  已练习=0  and 分组=" + this.听写组号.Text + " and " + this.状态条件;
+                this.未完成数.Text = dataTable.Compute("Count([状态])", this.状态条件).ToString();
             }
             if (this.radioButton1.Checked)
             {
-                this.str1 = "  已练习=0 and " + this.str2;
+                this.本轮条件 = "  已练习=0 and " + this.状态条件;
                 if (this.听写或练习 == "练习")
                 {
                     // Caps the round at topnum. Example: topnum 20 with 12 level-0 words gives 12.
@@ -439,22 +439,23 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// str2 and 听写或练习 must be set before 初始化, which builds str1 and sizes the round from them.
+        /// 状态条件 and 听写或练习 must be set before 初始化, which builds 本轮条件 and sizes the round from
+        /// them.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
             if (this.练习状态.Checked)
             {
                 this.听写或练习 = "练习";
-                this.str2 = " 状态=0 ";
+                this.状态条件 = " 状态=0 ";
             }
             else
             {
                 this.听写或练习 = "听写";
-                this.str2 = "  状态<3 ";
+                this.状态条件 = "  状态<3 ";
             }
             this.初始化();
-            this.viewdanci(this.str1);
+            this.viewdanci(this.本轮条件);
         }
 
         /// <summary>
@@ -546,14 +547,14 @@ namespace 单词听写专家
                     num4--;
                     this.未完成数.Text = num4.ToString();
                     this.输入框.Text = "";
-                    this.viewdanci(this.str1);
+                    this.viewdanci(this.本轮条件);
                 }
             }
             else
             {
                 this.提交或继续 = "提交";
                 this.输入框.Text = "";
-                this.viewdanci(this.str1);
+                this.viewdanci(this.本轮条件);
             }
         }
 
@@ -705,15 +706,15 @@ namespace 单词听写专家
         }
 
         /// <summary>
-        /// Practises the level-0 words: sets str2 as 开始 does in practice mode, so that 初始化 filters
+        /// Practises the level-0 words: sets 状态条件 as 开始 does in practice mode, so that 初始化 filters
         /// and counts the round by them.
         /// </summary>
         private void 练习_Click(object sender, EventArgs e)
         {
             this.听写或练习 = "练习";
-            this.str2 = " 状态=0 ";
+            this.状态条件 = " 状态=0 ";
             this.初始化();
-            this.viewdanci(this.str1);
+            this.viewdanci(this.本轮条件);
         }
 
         private void 输入框_KeyPress(object sender, KeyPressEventArgs e)
@@ -747,7 +748,7 @@ namespace 单词听写专家
             this.输入框.Text = "";
             // Goes on with the current round's filter, in dictation and in practice, by order or by
             // group.
-            this.viewdanci(this.str1);
+            this.viewdanci(this.本轮条件);
         }
 
         private void 音标显示_CheckedChanged_1(object sender, EventArgs e)
