@@ -442,7 +442,7 @@ namespace 单词听写专家
         /// 状态条件 and 听写或练习 must be set before 初始化, which builds 本轮条件 and sizes the round from
         /// them.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void 开始_Click(object sender, EventArgs e)
         {
             if (this.练习状态.Checked)
             {
@@ -583,7 +583,7 @@ namespace 单词听写专家
             this.读音(this.答案);
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void button2_Click(object sender, EventArgs e)
         {
             // The reset runs only when the box holds the fixed confirmation text shown on the
             // settings page.
@@ -602,7 +602,7 @@ namespace 单词听写专家
             }
         }
 
-        private void button3_Click_1(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             if (this.button3.Text == "单词再现")
             {
@@ -700,7 +700,7 @@ namespace 单词听写专家
             return true;
         }
 
-        private void 学习时间间隔_Scroll_1(object sender, EventArgs e)
+        private void 学习时间间隔_Scroll(object sender, EventArgs e)
         {
             this.时间.Text = Convert.ToString(this.学习时间间隔.Value);
         }
@@ -725,7 +725,7 @@ namespace 单词听写专家
             }
         }
 
-        private void 不用背_Click_1(object sender, EventArgs e)
+        private void 不用背_Click(object sender, EventArgs e)
         {
             if (this.conn.State != ConnectionState.Open)
             {
@@ -751,7 +751,7 @@ namespace 单词听写专家
             this.viewdanci(this.本轮条件);
         }
 
-        private void 音标显示_CheckedChanged_1(object sender, EventArgs e)
+        private void 音标显示_CheckedChanged(object sender, EventArgs e)
         {
             if (this.音标显示.Checked)
             {
@@ -942,7 +942,7 @@ namespace 单词听写专家
             this.不用背.TabIndex = 40;
             this.不用背.Text = "不用背";
             this.不用背.UseVisualStyleBackColor = true;
-            this.不用背.Click += new EventHandler(this.不用背_Click_1);
+            this.不用背.Click += new EventHandler(this.不用背_Click);
             this.无声.AutoSize = true;
             this.无声.Location = new Point(6, 0x34);
             this.无声.Name = "无声";
@@ -957,7 +957,7 @@ namespace 单词听写专家
             this.音标显示.TabIndex = 0x26;
             this.音标显示.Text = "音标";
             this.音标显示.UseVisualStyleBackColor = true;
-            this.音标显示.CheckedChanged += new EventHandler(this.音标显示_CheckedChanged_1);
+            this.音标显示.CheckedChanged += new EventHandler(this.音标显示_CheckedChanged);
             this.发音.Location = new Point(5, 0x60);
             this.发音.Name = "发音";
             this.发音.Size = new Size(60, 0x15);
@@ -1011,7 +1011,7 @@ namespace 单词听写专家
             this.学习时间间隔.Size = new Size(0x57, 0x2a);
             this.学习时间间隔.TabIndex = 0x2b;
             this.学习时间间隔.Value = 1;
-            this.学习时间间隔.Scroll += new EventHandler(this.学习时间间隔_Scroll_1);
+            this.学习时间间隔.Scroll += new EventHandler(this.学习时间间隔_Scroll);
             this.时间.AutoSize = true;
             this.时间.Location = new Point(0x5e, 0x1d);
             this.时间.Name = "时间";
@@ -1065,7 +1065,7 @@ namespace 单词听写专家
             this.button3.TabIndex = 0x25;
             this.button3.Text = "单词再现";
             this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new EventHandler(this.button3_Click_1);
+            this.button3.Click += new EventHandler(this.button3_Click);
             this.练习.Location = new Point(0x199, 0x109);
             this.练习.Name = "练习";
             this.练习.Size = new Size(0x49, 0x1f);
@@ -1163,7 +1163,7 @@ namespace 单词听写专家
             this.开始.TabIndex = 1;
             this.开始.Text = "听写";
             this.开始.UseVisualStyleBackColor = true;
-            this.开始.Click += new EventHandler(this.button2_Click);
+            this.开始.Click += new EventHandler(this.开始_Click);
             this.tabPage2.Controls.Add(this.状态为2);
             this.tabPage2.Controls.Add(this.label10);
             this.tabPage2.Controls.Add(this.label6);
@@ -1210,7 +1210,7 @@ namespace 单词听写专家
             this.button2.TabIndex = 0x12;
             this.button2.Text = "复位";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.button2_Click_1);
+            this.button2.Click += new EventHandler(this.button2_Click);
             this.listBox1.FormattingEnabled = true;
             this.listBox1.ItemHeight = 12;
             this.listBox1.Location = new Point(30, 15);
