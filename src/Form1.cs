@@ -200,13 +200,13 @@ namespace 单词听写专家
             this.textBox3.Text = dataTable.Rows[0]["testnum"].ToString();
             this.学习时间间隔.Value = Convert.ToInt32(dataTable.Rows[0]["学习时间间隔"].ToString());
             this.时间.Text = Convert.ToString(this.学习时间间隔.Value);
-            int num = Convert.ToInt32(dataTable.Rows[0]["本书单词数量"].ToString());
+            int wordCount = Convert.ToInt32(dataTable.Rows[0]["本书单词数量"].ToString());
             // 更新日期 holds a day of the month (1–31), not a full date.
-            int num2 = Convert.ToInt32(dataTable.Rows[0]["更新日期"]);
-            int num3 = Convert.ToInt32(DateTime.Today.Day);
+            int updateDay = Convert.ToInt32(dataTable.Rows[0]["更新日期"]);
+            int today = Convert.ToInt32(DateTime.Today.Day);
             // Only the day of the month is stored and compared, so the decay runs at most once per
             // distinct day number. The stored day is written only after the decay succeeds.
-            if (num3 != num2)
+            if (today != updateDay)
             {
                 this.记忆曲线();
                 if (this.conn.State != ConnectionState.Open)
@@ -214,7 +214,7 @@ namespace 单词听写专家
                     this.conn.Open();
                 }
                 string str2 = "UPDATE config SET ";
-                str2 = str2 + " 更新日期=" + num3;
+                str2 = str2 + " 更新日期=" + today;
                 OleDbCommand command2 = new OleDbCommand(str2, this.conn);
                 command2.ExecuteNonQuery();
                 this.conn.Close();
@@ -232,13 +232,13 @@ namespace 单词听写专家
             };
             dataTable = new DataTable();
             adapter.Fill(dataTable);
-            int num4 = 0;
-            int num5 = 0;
+            int notMastered = 0;
+            int newWords = 0;
             // 状态<3 counts words not yet mastered; 状态=0 counts new or missed words.
-            num4 = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<3"));
-            num5 = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态=0"));
-            this.未通过数.Text = Convert.ToString(num4);
-            this.生词.Text = Convert.ToString(num5);
+            notMastered = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<3"));
+            newWords = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态=0"));
+            this.未通过数.Text = Convert.ToString(notMastered);
+            this.生词.Text = Convert.ToString(newWords);
             str = "select  * from  ";
             str = str + this.tablename.Text;
             str = str + "  where 状态<3 order by 分组 asc ";
@@ -249,11 +249,11 @@ namespace 单词听写专家
             };
             dataTable = new DataTable();
             adapter.Fill(dataTable);
-            if (num4 > 0)
+            if (notMastered > 0)
             {
                 // One extra group beyond the integer quotient covers the remainder. Example: 105
                 // words at 20 per group gives 5 + 1 = 6 groups.
-                for (int i = 1; i <= ((num / Convert.ToInt32(this.textBox3.Text)) + 1); i++)
+                for (int i = 1; i <= ((wordCount / Convert.ToInt32(this.textBox3.Text)) + 1); i++)
                 {
                     this.听写组号.Items.Add(i);
                 }
@@ -297,9 +297,9 @@ namespace 单词听写专家
                 // Columns are read by position 1–4, so this depends on the column order in the
                 // table. With the "\n" plus WriteLine's own newline, each record is followed by a
                 // blank line.
-                string str2 = dataTable.Rows[i][1].ToString() + "\t" + dataTable.Rows[i][2].ToString() + "\t" + dataTable.Rows[i][3].ToString() + "\t" + dataTable.Rows[i][4].ToString() + "\n";
+                string line = dataTable.Rows[i][1].ToString() + "\t" + dataTable.Rows[i][2].ToString() + "\t" + dataTable.Rows[i][3].ToString() + "\t" + dataTable.Rows[i][4].ToString() + "\n";
                 writer.AutoFlush = true;
-                writer.WriteLine(str2);
+                writer.WriteLine(line);
             }
             writer.Close();
             this.conn.Close();
@@ -321,7 +321,7 @@ namespace 单词听写专家
             };
             DataTable dataTable = new DataTable();
             adapter.Fill(dataTable);
-            int num = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<1000"));
+            int wordCount = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<1000"));
             this.conn.Close();
             if (this.conn.State != ConnectionState.Open)
             {
@@ -330,7 +330,7 @@ namespace 单词听写专家
             string str2 = "UPDATE config SET ";
             // OLE DB parameters are positional, so the AddWithValue calls below must stay in the
             // same order as the "?" marks.
-            str2 = (str2 + " testnum=?") + " ,bookname=? , 学习时间间隔=" + this.学习时间间隔.Value + " , 本书单词数量=" + num + " where 编号=1";
+            str2 = (str2 + " testnum=?") + " ,bookname=? , 学习时间间隔=" + this.学习时间间隔.Value + " , 本书单词数量=" + wordCount + " where 编号=1";
             OleDbCommand command2 = new OleDbCommand(str2, this.conn);
             command2.Parameters.AddWithValue("@testnum", Convert.ToInt32(this.textBox3.Text));
             command2.Parameters.AddWithValue("@bookname", this.tablename.Text);
@@ -478,7 +478,7 @@ namespace 单词听写专家
             };
             DataTable dataTable = new DataTable();
             adapter.Fill(dataTable);
-            string num2 = dataTable.Rows[0]["状态"].ToString();
+            string level = dataTable.Rows[0]["状态"].ToString();
             int length = dataTable.Rows[0]["初记日期"].ToString().Length;
             this.conn.Close();
             if (提交或继续1 == "提交")
@@ -489,43 +489,43 @@ namespace 单词听写专家
                 }
                 string str2 = "UPDATE ";
                 str2 = str2 + this.tablename.Text;
-                string str3 = "";
+                string setClause = "";
                 if ((this.答案 == this.输入框.Text) && (听写或练习1 == "听写"))
                 {
-                    str3 = " set 状态=状态+1 ,已练习=1 where id=" + this.id;
+                    setClause = " set 状态=状态+1 ,已练习=1 where id=" + this.id;
                 }
                 // This check comes after the plain "correct" case and overrides it. It fires only
                 // on the step from 2 to 3 when 初记日期 is still empty, so the first-mastered date is
                 // stamped once and later correct answers keep it.
-                if (((this.答案 == this.输入框.Text) && (听写或练习1 == "听写")) && ((num2 == "2") && (length < 1)))
+                if (((this.答案 == this.输入框.Text) && (听写或练习1 == "听写")) && ((level == "2") && (length < 1)))
                 {
-                    str3 = string.Concat(new object[] { " set 状态=状态+1 ,已练习=1 , 初记日期='", DateTime.Now, "' where  id=", this.id });
+                    setClause = string.Concat(new object[] { " set 状态=状态+1 ,已练习=1 , 初记日期='", DateTime.Now, "' where  id=", this.id });
                 }
                 // A wrong dictation sends the word back to level 0, so mastery needs three correct
                 // answers in a row from 0.
                 if ((this.答案 != this.输入框.Text) && (听写或练习1 == "听写"))
                 {
-                    str3 = " set  状态=0 ,已练习=1,状态加权=状态加权-1 where id=" + this.id;
+                    setClause = " set  状态=0 ,已练习=1,状态加权=状态加权-1 where id=" + this.id;
                 }
                 if ((this.答案 == this.输入框.Text) && (听写或练习1 == "练习"))
                 {
-                    str3 = " set  已练习=1 where id=" + this.id;
+                    setClause = " set  已练习=1 where id=" + this.id;
                 }
                 // In practice mode a wrong answer leaves 已练习 at 0, so the same word can be picked
                 // again in this round.
                 if ((this.答案 != this.输入框.Text) && (听写或练习1 == "练习"))
                 {
-                    str3 = " set  已练习=0 where id=" + this.id;
+                    setClause = " set  已练习=0 where id=" + this.id;
                 }
-                str2 = str2 + str3;
-                OleDbCommand command4 = new OleDbCommand(str2, this.conn);
-                command4.ExecuteNonQuery();
+                str2 = str2 + setClause;
+                OleDbCommand command = new OleDbCommand(str2, this.conn);
+                command.ExecuteNonQuery();
                 this.conn.Close();
                 // 序号 counts words shown this round and drops on every submit. 未完成数 drops only on a
                 // correct answer, so wrong words are left for the next round in viewdanci.
-                int num3 = Convert.ToInt32(this.序号.Text);
-                num3--;
-                this.序号.Text = num3.ToString();
+                int remaining = Convert.ToInt32(this.序号.Text);
+                remaining--;
+                this.序号.Text = remaining.ToString();
                 // In dictation the answer is appended to the input. That makes the equality test
                 // below false, so a wrong word does not advance until Enter is pressed again in
                 // the 继续 state.
@@ -543,9 +543,9 @@ namespace 单词听写专家
                 }
                 if (this.答案 == this.输入框.Text)
                 {
-                    int num4 = Convert.ToInt32(this.未完成数.Text);
-                    num4--;
-                    this.未完成数.Text = num4.ToString();
+                    int unfinished = Convert.ToInt32(this.未完成数.Text);
+                    unfinished--;
+                    this.未完成数.Text = unfinished.ToString();
                     this.输入框.Text = "";
                     this.viewdanci(this.本轮条件);
                 }
@@ -739,12 +739,12 @@ namespace 单词听写专家
             command.Parameters.AddWithValue("@单词", this.答案);
             command.ExecuteNonQuery();
             this.conn.Close();
-            int num = Convert.ToInt32(this.序号.Text);
-            num--;
-            this.序号.Text = num.ToString();
-            int num2 = Convert.ToInt32(this.未完成数.Text);
-            num2--;
-            this.未完成数.Text = num2.ToString();
+            int remaining = Convert.ToInt32(this.序号.Text);
+            remaining--;
+            this.序号.Text = remaining.ToString();
+            int unfinished = Convert.ToInt32(this.未完成数.Text);
+            unfinished--;
+            this.未完成数.Text = unfinished.ToString();
             this.输入框.Text = "";
             // Goes on with the current round's filter, in dictation and in practice, by order or by
             // group.
