@@ -89,7 +89,7 @@ namespace 单词听写专家
         private void viewdanci(string 条件)
         {
             // 序号 counts down the words left in the current round.
-            if (Convert.ToInt32(this.序号.Text.ToString()) > 0)
+            if (Convert.ToInt32(this.序号.Text) > 0)
             {
                 if (this.conn.State != ConnectionState.Open)
                 {
@@ -203,7 +203,7 @@ namespace 单词听写专家
             int wordCount = Convert.ToInt32(dataTable.Rows[0]["本书单词数量"].ToString());
             // 更新日期 holds a day of the month (1–31), not a full date.
             int updateDay = Convert.ToInt32(dataTable.Rows[0]["更新日期"]);
-            int today = Convert.ToInt32(DateTime.Today.Day);
+            int today = DateTime.Today.Day;
             // Only the day of the month is stored and compared, so the decay runs at most once per
             // distinct day number. The stored day is written only after the decay succeeds.
             if (today != updateDay)
@@ -232,11 +232,9 @@ namespace 单词听写专家
             };
             dataTable = new DataTable();
             adapter.Fill(dataTable);
-            int notMastered = 0;
-            int newWords = 0;
             // 状态<3 counts words not yet mastered; 状态=0 counts new or missed words.
-            notMastered = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<3"));
-            newWords = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态=0"));
+            int notMastered = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态<3"));
+            int newWords = Convert.ToInt32(dataTable.Compute("Count([状态])", "状态=0"));
             this.未通过数.Text = Convert.ToString(notMastered);
             this.生词.Text = Convert.ToString(newWords);
             str = "select  * from  ";
@@ -330,7 +328,7 @@ namespace 单词听写专家
             string str2 = "UPDATE config SET ";
             // OLE DB parameters are positional, so the AddWithValue calls below must stay in the
             // same order as the "?" marks.
-            str2 = (str2 + " testnum=?") + " ,bookname=? , 学习时间间隔=" + this.学习时间间隔.Value + " , 本书单词数量=" + wordCount + " where 编号=1";
+            str2 = str2 + " testnum=?" + " ,bookname=? , 学习时间间隔=" + this.学习时间间隔.Value + " , 本书单词数量=" + wordCount + " where 编号=1";
             OleDbCommand command2 = new OleDbCommand(str2, this.conn);
             command2.Parameters.AddWithValue("@testnum", Convert.ToInt32(this.textBox3.Text));
             command2.Parameters.AddWithValue("@bookname", this.tablename.Text);
@@ -470,7 +468,7 @@ namespace 单词听写专家
                 this.conn.Open();
             }
             string cmdText = "select  * from  ";
-            cmdText = (cmdText + this.tablename.Text) + "  where  id=" + this.id;
+            cmdText = cmdText + this.tablename.Text + "  where  id=" + this.id;
             OleDbCommand selectCommand = new OleDbCommand(cmdText, this.conn);
             OleDbDataAdapter adapter = new OleDbDataAdapter
             {
@@ -499,7 +497,7 @@ namespace 单词听写专家
                 // stamped once and later correct answers keep it.
                 if (((this.答案 == this.输入框.Text) && (听写或练习1 == "听写")) && ((level == "2") && (length < 1)))
                 {
-                    setClause = string.Concat(new object[] { " set 状态=状态+1 ,已练习=1 , 初记日期='", DateTime.Now, "' where  id=", this.id });
+                    setClause = " set 状态=状态+1 ,已练习=1 , 初记日期='" + DateTime.Now + "' where  id=" + this.id;
                 }
                 // A wrong dictation sends the word back to level 0, so mastery needs three correct
                 // answers in a row from 0.
@@ -573,7 +571,7 @@ namespace 单词听写专家
                     };
                     mp.play();
                     // Holds the caller for 学习时间间隔 seconds (1–20) after starting playback.
-                    Delay(Convert.ToInt32(this.学习时间间隔.Value));
+                    Delay(this.学习时间间隔.Value);
                 }
             }
         }
@@ -587,7 +585,7 @@ namespace 单词听写专家
         {
             // The reset runs only when the box holds the fixed confirmation text shown on the
             // settings page.
-            if (this.pwd.Text.ToString() == "123")
+            if (this.pwd.Text == "123")
             {
                 if (this.conn.State != ConnectionState.Open)
                 {
@@ -657,14 +655,14 @@ namespace 单词听写专家
                     this.答案 = dataTable.Rows[i]["单词"].ToString();
                     // Each word is played trackBar1.Value times, with a pause before each play. A
                     // value of 0 shows the word for one pause without sound.
-                    for (int j = 1; j <= Convert.ToInt32(this.trackBar1.Value); j++)
+                    for (int j = 1; j <= this.trackBar1.Value; j++)
                     {
-                        Delay(Convert.ToInt32(this.学习时间间隔.Value));
+                        Delay(this.学习时间间隔.Value);
                         this.读音(this.答案);
                     }
                     if (this.trackBar1.Value == 0)
                     {
-                        Delay(Convert.ToInt32(this.学习时间间隔.Value));
+                        Delay(this.学习时间间隔.Value);
                     }
                     // Setting 停止 here lets a second click reach the else branch. That click zeroes
                     // xuexinum, which ends the outer loop after the current word.
@@ -734,7 +732,7 @@ namespace 单词听写专家
             string cmdText = "UPDATE  ";
             // Matching by spelling marks every row with that word. 999 keeps it out of all 状态<3
             // queries but still within the 状态<1000 total in button1_Click.
-            cmdText = (cmdText + this.tablename.Text) + "  SET 状态=999 where 单词=?";
+            cmdText = cmdText + this.tablename.Text + "  SET 状态=999 where 单词=?";
             OleDbCommand command = new OleDbCommand(cmdText, this.conn);
             command.Parameters.AddWithValue("@单词", this.答案);
             command.ExecuteNonQuery();
@@ -806,12 +804,11 @@ namespace 单词听写专家
         /// </summary>
         private void 记忆曲线()
         {
-            string str2 = "";
             if (this.conn.State != ConnectionState.Open)
             {
                 this.conn.Open();
             }
-            str2 = "UPDATE  " + this.tablename.Text;
+            string str2 = "UPDATE  " + this.tablename.Text;
             // Jet's AND binds tighter than OR, so the 12-hour test applies only to the same
             // calendar day. Other words lose a level on day 1, 2, 4, 7 or 15 after 初记日期. Example:
             // first recorded at 10:00, at 22:00 the same day DateDiff('h') is 12, so 状态 drops from
